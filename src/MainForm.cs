@@ -646,9 +646,9 @@ namespace MainProject
                     int y = 1;
 
                     bool found = false;
-                    // The space key moves a selected photo to the next configured format after its
-                    // current one, and wraps back to slot 01 after the last. If the current format
-                    // is not configured, nothing changes.
+                    // The space key moves each selected photo to the next configured format after
+                    // its current one, and wraps back to slot 01 after the last. A photo whose format
+                    // is not configured does not change.
                     for (; y < 99; y++)
                     {
                         String n = Session.GetStr("PrintFormat" + y.ToString("00") + "Info", String.Empty);
@@ -660,18 +660,19 @@ namespace MainProject
                             }
                     }
 
-                    if (!found) return;
+                    if (!found) continue;
 
+                    String next = Session.GetStr("PrintFormat01Info", "(format not found)");
                     for (int x = y + 1; x < 99; x++)
                     {
                         String n = Session.GetStr("PrintFormat" + x.ToString("00") + "Info", String.Empty);
                         if (n != String.Empty)
                         {
-                            lvImages.SelectedItems[i].PrintFormat = n;
-                            return;
+                            next = n;
+                            break;
                         }
                     }
-                    lvImages.SelectedItems[i].PrintFormat = Session.GetStr("PrintFormat01Info", "(format not found)");
+                    lvImages.SelectedItems[i].PrintFormat = next;
                 }
             }
         }

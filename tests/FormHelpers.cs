@@ -73,7 +73,7 @@ static class FormHelpers
         }
     }
 
-    /// <summary>Writes count JPEG photos, IMG_0001.JPG and on, into folder.</summary>
+    /// <summary>Writes count JPEG photos, IMG_0001.JPG and on, into folder (made if missing).</summary>
     public static string[] MakePhotos(string folder, int count, int width = 40, int height = 30)
     {
         Directory.CreateDirectory(folder);
@@ -82,7 +82,12 @@ static class FormHelpers
             string file = Path.Combine(folder, "IMG_" + n.ToString("0000") + ".JPG");
             using (Bitmap photo = new Bitmap(width, height))
             {
-                using (Graphics g = Graphics.FromImage(photo)) g.Clear(Color.FromArgb(200, 40 * n % 256, 90));
+                using (Graphics g = Graphics.FromImage(photo))
+                {
+                    // A red top-left quarter shows which way the photo was turned.
+                    g.Clear(Color.FromArgb(200, 40 * n % 256, 90));
+                    g.FillRectangle(Brushes.Red, 0, 0, width / 2, height / 2);
+                }
                 photo.Save(file, ImageFormat.Jpeg);
             }
             return file;

@@ -47,6 +47,20 @@ static class Helpers
         }
     }
 
+    /// <summary>A 20 MB ext4 disk image, as a camera card.</summary>
+    public static string MakeCardImage()
+    {
+        string image = Path.Combine(Path.GetTempPath(), "card-" + Guid.NewGuid().ToString("N") + ".img");
+        Run("truncate", "-s 20M " + image);
+        Run("mkfs.ext4", "-q " + image);
+        return image;
+    }
+
+    public static void Mount(string image, string folder)
+    {
+        Run("mount", "-o loop " + image + " " + folder);
+    }
+
     /// <summary>Runs print and returns the text of the PDF that the CUPS-PDF queue writes for it.</summary>
     public static string PrintedText(Action print)
     {

@@ -67,22 +67,20 @@ public class LibMainTests
     [Fact]
     public void DriveInsertionFindsACardOnceAndAgainAfterReinsertion()
     {
-        string image = Path.Combine(Path.GetTempPath(), "card-" + Guid.NewGuid().ToString("N") + ".img");
+        string image = Helpers.MakeCardImage();
         string mountPoint = Helpers.NewFolder();
-        Helpers.Run("truncate", "-s 20M " + image);
-        Helpers.Run("mkfs.ext4", "-q " + image);
         try
         {
             cIO.CreateInitialDriveList();
             Assert.Equal(String.Empty, cIO.CheckDriveInsertion());
 
-            Helpers.Run("mount", "-o loop " + image + " " + mountPoint);
+            Helpers.Mount(image, mountPoint);
             Assert.Equal(mountPoint, cIO.CheckDriveInsertion().TrimEnd('/'));
             Assert.Equal(String.Empty, cIO.CheckDriveInsertion());
 
             Helpers.Run("umount", mountPoint);
             Assert.Equal(String.Empty, cIO.CheckDriveInsertion());
-            Helpers.Run("mount", "-o loop " + image + " " + mountPoint);
+            Helpers.Mount(image, mountPoint);
             Assert.Equal(mountPoint, cIO.CheckDriveInsertion().TrimEnd('/'));
         }
         finally

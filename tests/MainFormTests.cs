@@ -201,11 +201,9 @@ public class MainFormTests : IDisposable
         Get<ToolStripMenuItem>(form, "formatToolStripMenuItem").DropDownItems[0].PerformClick();
         Assert.Equal(new[] { "20x30", "10x15", "13x18" }, Formats(list));
 
-        ClickPhoto(form, 0);
+        Click(form, "selectAllToolStripMenu");
         PressKey(form, ' ');
-        Assert.Equal("10x15", list.Items[0].PrintFormat);
-        PressKey(form, ' ');
-        Assert.Equal("13x18", list.Items[0].PrintFormat);
+        Assert.Equal(new[] { "10x15", "13x18", "20x30" }, Formats(list));
     }
 
     [Fact]
