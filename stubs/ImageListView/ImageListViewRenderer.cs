@@ -26,7 +26,7 @@ namespace Manina.Windows.Forms
         {
             Font font = item.owner.Font;
             RectangleF area = new RectangleF(bounds.X + 2, bounds.Y + item.owner.ThumbnailSize.Height + 8 + line * font.Height, bounds.Width - 4, font.Height);
-            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
                 g.DrawString(text, font, item.Selected ? SystemBrushes.HighlightText : SystemBrushes.WindowText, area, format);
         }
     }
