@@ -11,16 +11,8 @@ using Xunit;
 using static FormActions;
 using static FormHelpers;
 
-public class EditAndOrderTests : IDisposable
+public class EditAndOrderTests : FormTest
 {
-    MainForm form;
-
-    public void Dispose()
-    {
-        if (form != null && !form.IsDisposed) form.Close();
-        Pump();
-    }
-
     static Color Pixel(string file, int x, int y)
     {
         using (Bitmap photo = new Bitmap(new MemoryStream(File.ReadAllBytes(file)))) return photo.GetPixel(x, y);
@@ -43,12 +35,8 @@ public class EditAndOrderTests : IDisposable
         string[] photos = AddPhotos(form, 2);
         ImageListView list = List(form);
 
-        ClickPhoto(form, 0);
-        Answer("Yes");
-        Click(form, "rotateCWToolStripButton");
-        ClickPhoto(form, 1);
-        Answer("Yes");
-        Click(form, "rotateCCWToolStripButton");
+        EditCopy(form, 0, "rotateCWToolStripButton");
+        EditCopy(form, 1, "rotateCCWToolStripButton");
 
         Assert.All(list.Items, item => Assert.True(item.IsCopy));
         Assert.Equal(new Size(30, 40), SizeOf(list.Items[0].FileName));
@@ -65,12 +53,8 @@ public class EditAndOrderTests : IDisposable
         string[] photos = AddPhotos(form, 2);
         ImageListView list = List(form);
 
-        ClickPhoto(form, 0);
-        Answer("Yes");
-        Click(form, "blackWhitetoolStripButton");
-        ClickPhoto(form, 1);
-        Answer("Yes");
-        Click(form, "sepiaToolStripButton");
+        EditCopy(form, 0, "blackWhitetoolStripButton");
+        EditCopy(form, 1, "sepiaToolStripButton");
 
         Color grey = Pixel(list.Items[0].FileName, 35, 25);
         Assert.True(Math.Abs(grey.R - grey.G) <= 4 && Math.Abs(grey.G - grey.B) <= 4, grey.ToString());
@@ -85,9 +69,7 @@ public class EditAndOrderTests : IDisposable
     {
         form = Start();
         string[] photos = AddPhotos(form, 1);
-        ClickPhoto(form, 0);
-        Answer("Yes");
-        Click(form, "sepiaToolStripButton");
+        EditCopy(form, 0, "sepiaToolStripButton");
         string copy = List(form).Items[0].FileName;
         Assert.True(File.Exists(copy));
 

@@ -135,4 +135,24 @@ static class FormActions
     {
         FormHelpers.WhenDialogOpens(dialog => FormHelpers.PressButton(dialog, button));
     }
+
+    /// <summary>Selects the photo at index and clicks an editing button, agreeing to work on a copy.</summary>
+    public static void EditCopy(MainForm form, int index, string button)
+    {
+        ClickPhoto(form, index);
+        Answer("Yes");
+        FormHelpers.Click(form, button);
+    }
+}
+
+/// <summary>Closes the test's form after each test.</summary>
+public abstract class FormTest : IDisposable
+{
+    protected MainForm form;
+
+    public virtual void Dispose()
+    {
+        if (form != null && !form.IsDisposed) form.Close();
+        FormHelpers.Pump();
+    }
 }

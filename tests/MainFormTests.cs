@@ -11,16 +11,8 @@ using Xunit;
 using static FormActions;
 using static FormHelpers;
 
-public class MainFormTests : IDisposable
+public class MainFormTests : FormTest
 {
-    MainForm form;
-
-    public void Dispose()
-    {
-        if (form != null && !form.IsDisposed) form.Close();
-        Pump();
-    }
-
     string[] Formats(ImageListView list)
     {
         return list.Items.Select(item => item.PrintFormat).ToArray();
@@ -95,14 +87,11 @@ public class MainFormTests : IDisposable
         Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0003.JPG" }, list.Items.Select(item => item.Text));
         Assert.All(list.Items, item => Assert.Equal(1, item.PrintCopies));
         Assert.Equal(new[] { "10x15", "10x15" }, Formats(list));
-        Type settings = typeof(MainForm).Assembly.GetType("MainProject.Properties.Settings");
-        ApplicationSettingsBaseReload(settings);
-        Assert.Equal(folder, settings.GetProperty("LastFolder").GetValue(settings.GetProperty("Default").GetValue(null)));
-    }
-
-    static void ApplicationSettingsBaseReload(Type settings)
-    {
-        ((System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null)).Reload();
+        // The last folder is kept in the user's settings, read here as the next start reads them.
+        PropertyInfo defaultSettings = typeof(MainForm).Assembly.GetType("MainProject.Properties.Settings").GetProperty("Default");
+        System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)defaultSettings.GetValue(null);
+        settings.Reload();
+        Assert.Equal(folder, settings["LastFolder"]);
     }
 
     [Fact]

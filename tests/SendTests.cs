@@ -12,15 +12,13 @@ using Xunit;
 using static FormActions;
 using static FormHelpers;
 
-public class SendTests : IDisposable
+public class SendTests : FormTest
 {
-    MainForm form;
     Process uploadScript;
 
-    public void Dispose()
+    public override void Dispose()
     {
-        if (form != null && !form.IsDisposed) form.Close();
-        Pump();
+        base.Dispose();
         if (uploadScript != null && !uploadScript.HasExited) uploadScript.Kill();
     }
 
