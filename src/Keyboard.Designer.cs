@@ -26,18 +26,18 @@ namespace MainProject
             // 
             this.keysPanel.Location = new System.Drawing.Point(12, 60);
             this.keysPanel.Name = "keysPanel";
-            this.keysPanel.Size = new System.Drawing.Size(620, 260);
+            this.keysPanel.Size = new System.Drawing.Size(620, 320);
             // 
             // btnOk
             // 
             this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOk.Location = new System.Drawing.Point(412, 330);
+            this.btnOk.Location = new System.Drawing.Point(412, 390);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(100, 50);
             // 
             // btnEsc
             // 
-            this.btnEsc.Location = new System.Drawing.Point(532, 330);
+            this.btnEsc.Location = new System.Drawing.Point(532, 390);
             this.btnEsc.Name = "btnEsc";
             this.btnEsc.Size = new System.Drawing.Size(100, 50);
             this.btnEsc.Click += new System.EventHandler(this.BtnEscClick);
@@ -46,7 +46,7 @@ namespace MainProject
             // 
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnEsc;
-            this.ClientSize = new System.Drawing.Size(644, 392);
+            this.ClientSize = new System.Drawing.Size(644, 452);
             this.Controls.Add(this.txtResult);
             this.Controls.Add(this.keysPanel);
             this.Controls.Add(this.btnOk);
