@@ -18,12 +18,18 @@ namespace libMain
 
         public static void Load()
         {
-            values.Clear();
-            if (!File.Exists(FilePath)) return;
-            foreach (String line in File.ReadAllLines(FilePath))
+            ReadPairs(FilePath, values);
+        }
+
+        /// <summary>Fills pairs with the "key=value" lines of a file; a missing file leaves it empty.</summary>
+        internal static void ReadPairs(String path, Dictionary<String, String> pairs)
+        {
+            pairs.Clear();
+            if (!File.Exists(path)) return;
+            foreach (String line in File.ReadAllLines(path))
             {
                 int eq = line.IndexOf('=');
-                if (eq > 0) values[line.Substring(0, eq).Trim()] = line.Substring(eq + 1);
+                if (eq > 0) pairs[line.Substring(0, eq).Trim()] = line.Substring(eq + 1);
             }
         }
 

@@ -14,14 +14,7 @@ namespace libMain
 
         public static void Load(String fileName)
         {
-            texts.Clear();
-            String path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
-            if (!File.Exists(path)) return;
-            foreach (String line in File.ReadAllLines(path))
-            {
-                int eq = line.IndexOf('=');
-                if (eq > 0) texts[line.Substring(0, eq).Trim()] = line.Substring(eq + 1);
-            }
+            Session.ReadPairs(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), texts);
         }
 
         /// <summary>The text of key, or the key itself when the language file lacks it.</summary>
