@@ -88,6 +88,10 @@ namespace MainProject
 
         private void removeAllToolStripButton_Click(object sender, EventArgs e)
         {
+            // Temporary copies are deleted, as when the form closes, since the cleared list no
+            // longer holds them.
+            foreach (ImageListViewItem item in lvImages.Items)
+                if (item.IsCopy) File.Delete(item.FileName);
             lvImages.Items.Clear();
         }
 
@@ -191,7 +195,9 @@ namespace MainProject
                 // BeginEdit and EndEdit bracket the rewrite so the list view does not read the
                 // file while it changes. Update refreshes the thumbnail.
                 item.BeginEdit();
-                using (Image im = Image.FromFile(item.FileName))
+                // Read from a copy of the file's bytes, so the file is not held open while it is
+                // saved over.
+                using (Image im = Image.FromStream(new MemoryStream(File.ReadAllBytes(item.FileName))))
                 {
                     // RotateFlip turns clockwise, so 270 degrees is a quarter turn
                     // counterclockwise.
@@ -209,7 +215,7 @@ namespace MainProject
             foreach (ImageListViewItem item in lvImages.SelectedItems)
             {
                 item.BeginEdit();
-                using (Image im = Image.FromFile(item.FileName))
+                using (Image im = Image.FromStream(new MemoryStream(File.ReadAllBytes(item.FileName))))
                 {
                     im.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     im.Save(item.FileName);
@@ -455,7 +461,7 @@ namespace MainProject
 
             if (Manina.Windows.Forms.Utility.isTotem)
             {
-                lvImages.Items.Clear();
+                removeAllToolStripButton_Click(null, null);
 
                 if (Manina.Windows.Forms.Utility.totemPrinter)
                 {
@@ -543,9 +549,9 @@ namespace MainProject
                 toolStripStatusPBar.Value = 0;
                 toolStripStatusPBar.Visible = true;
 
+                WebClient client = new WebClient();
                 try
                 {
-                    WebClient client = new WebClient();
                     client.Headers.Add("Content-Type", "binary/octet-stream");
                     client.UploadProgressChanged += new UploadProgressChangedEventHandler(this.WebClientUploadProgressChanged);
                     client.UploadFileCompleted += new UploadFileCompletedEventHandler(this.WebClientUploadCompleted);
@@ -585,7 +591,11 @@ namespace MainProject
                     toolStripStatusLabel.Text = cLanguage.Get("ready");
                     return;
                 }
-                File.Delete(zipFile);
+                finally
+                {
+                    client.Dispose();
+                    File.Delete(zipFile);
+                }
             }
         }
 
@@ -705,8 +715,8 @@ namespace MainProject
                 {
                     lvImages.SelectedItems[i].BeginEdit();
                     // The copy keeps the original extension, so the save by extension in
-                    // ApplyFilter still chooses the format.
-                    String cop = Path.GetTempFileName() + Path.GetExtension(lvImages.SelectedItems[i].FileName);
+                    // ApplyFilter still chooses the format. A random name creates no file of its own.
+                    String cop = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.GetExtension(lvImages.SelectedItems[i].FileName);
                     File.Copy(lvImages.SelectedItems[i].FileName, cop, true);
                     lvImages.SelectedItems[i].FileName = cop;
                     lvImages.SelectedItems[i].IsCopy = true;
@@ -830,17 +840,19 @@ namespace MainProject
 
             img.UnlockBits(bitmapData);
             lavorata = new Bitmap(img);
-            // The extension is lowercased so that ".JPG" matches. Any extension not listed here,
-            // such as ".jpeg", leaves the file unchanged.
+            // The extension is lowercased so that ".JPG" matches. Any extension not listed here
+            // leaves the file unchanged.
             switch (Path.GetExtension(srcFile.ToLower()))
             {
                 case ".gif": lavorata.Save(srcFile, ImageFormat.Gif); break;
+                case ".jpeg":
                 case ".jpg": lavorata.Save(srcFile, ImageFormat.Jpeg); break;
                 case ".bmp": lavorata.Save(srcFile, ImageFormat.Bmp); break;
                 case ".png": lavorata.Save(srcFile, ImageFormat.Png); break;
                 case ".tif": lavorata.Save(srcFile, ImageFormat.Tiff); break;
             }
-            lavorata = null;
+            lavorata.Dispose();
+            img.Dispose();
         }
 
         private void BlackWhitetoolStripButtonClick(object sender, EventArgs e)
@@ -999,8 +1011,9 @@ namespace MainProject
 
             for (int i = 0; i < lvImages.Items.Count; i++)
             {
-                // Every item's PrintFormat must equal one of the configured Info texts, because
-                // the Hashtable maps that text back to its slot number.
+                // The Hashtable maps an item's PrintFormat back to its slot number. A photo with no
+                // format, or one that is not configured, has no slot and no price.
+                if (map[lvImages.Items[i].PrintFormat] == null) continue;
                 int idx = (int)map[lvImages.Items[i].PrintFormat];
                 numero[idx] += lvImages.Items[i].PrintCopies;
             }
@@ -1110,10 +1123,11 @@ namespace MainProject
         private Boolean TryParseFloat(String dato, out Single numero)
         {
             numero = 0;
-            // Text with no '.' gets ".0" appended before commas are turned into dots.
-            if (dato.IndexOf(".") == -1) dato += ".0";
+            // Commas are turned into dots, then text with no '.' gets ".0" appended. The dot is
+            // the decimal point whatever the culture.
             dato = dato.Replace(",", ".");
-            if (!Single.TryParse(dato, out numero)) return false;
+            if (dato.IndexOf(".") == -1) dato += ".0";
+            if (!Single.TryParse(dato, NumberStyles.Float, CultureInfo.InvariantCulture, out numero)) return false;
             return true;
         }
 
@@ -1121,9 +1135,9 @@ namespace MainProject
         {
             numero = 0;
             Single n = 0;
-            if (dato.IndexOf(".") == -1) dato += ".0";
             dato = dato.Replace(",", ".");
-            if (!Single.TryParse(dato, out n)) return false;
+            if (dato.IndexOf(".") == -1) dato += ".0";
+            if (!Single.TryParse(dato, NumberStyles.Float, CultureInfo.InvariantCulture, out n)) return false;
             // The parsed value is floored, so a fractional value drops to the integer below it.
             numero = (int)Math.Floor(n);
             return true;

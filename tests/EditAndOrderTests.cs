@@ -52,12 +52,20 @@ public class EditAndOrderTests : FormTest
         form = Start();
         string[] photos = AddPhotos(form, 2);
         ImageListView list = List(form);
+        // The file dialog offers ".jpeg" files too.
+        string jpeg = Path.ChangeExtension(photos[0], ".jpeg");
+        File.Copy(photos[0], jpeg);
+        list.Items.AddRange(new[] { jpeg });
 
         EditCopy(form, 0, "blackWhitetoolStripButton");
         EditCopy(form, 1, "sepiaToolStripButton");
+        EditCopy(form, 2, "blackWhitetoolStripButton");
 
-        Color grey = Pixel(list.Items[0].FileName, 35, 25);
-        Assert.True(Math.Abs(grey.R - grey.G) <= 4 && Math.Abs(grey.G - grey.B) <= 4, grey.ToString());
+        foreach (int index in new[] { 0, 2 })
+        {
+            Color grey = Pixel(list.Items[index].FileName, 35, 25);
+            Assert.True(Math.Abs(grey.R - grey.G) <= 4 && Math.Abs(grey.G - grey.B) <= 4, grey.ToString());
+        }
         Color sepia = Pixel(list.Items[1].FileName, 35, 25);
         Assert.True(sepia.R > sepia.G && sepia.G > sepia.B, sepia.ToString());
         Color original = Pixel(photos[0], 35, 25);
@@ -180,5 +188,7 @@ public class EditAndOrderTests : FormTest
         Assert.Equal(3.60f, form.CalculateCost(), 3);
         list.Items[0].PrintCopies = 150;
         Assert.Equal(32.00f, form.CalculateCost(), 3);
+        list.Items[2].PrintFormat = "";
+        Assert.Equal(31.40f, form.CalculateCost(), 3);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -91,8 +92,11 @@ public class SendTests : FormTest
     {
         string orders = Helpers.NewFolder();
         string ticket = Path.Combine(Application.StartupPath, "ticket.tra");
-        bool ownTicket = !File.Exists(ticket);
-        if (ownTicket) File.Copy(Helpers.SourceFile("ticket.tra"), ticket);
+        string shipped = File.ReadAllText(Helpers.SourceFile("ticket.tra"));
+        // A decimal comma in a position, read on a culture whose decimal mark is the comma.
+        File.WriteAllText(ticket, shipped + "4:10,5:10:Arial:10:TEXT:Thank you\n");
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
         try
         {
             form = Start("Totem=1", "TotemPrinter=1", "UploadLocalFolder=" + orders, "TotemPrinterName=" + Helpers.TicketPrinter);
@@ -115,11 +119,13 @@ public class SendTests : FormTest
             Assert.Equal(0, List(form).Items.Count);
             Assert.Equal("Order sent", Status(form));
             Assert.Contains("Customer: MARIO", printed);
-            Assert.Contains("Total: 0.60", printed);
+            Assert.Contains("Total: 0,60", printed);
+            Assert.Contains("Thank you", printed);
         }
         finally
         {
-            if (ownTicket) File.Delete(ticket);
+            Thread.CurrentThread.CurrentCulture = culture;
+            File.WriteAllText(ticket, shipped);
         }
     }
 }
