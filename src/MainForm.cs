@@ -44,7 +44,6 @@ namespace MainProject
         private void Application_Idle(object sender, EventArgs e)
         {
             removeToolStripButton.Enabled = lvImages.SelectedItems.Count > 0;
-            removeToolStripButton.Enabled = lvImages.SelectedItems.Count > 0;
             removeAllToolStripButton.Enabled = lvImages.Items.Count > 0;
             thumbnailsToolStripButton.Checked = lvImages.View == Manina.Windows.Forms.View.Thumbnails;
             galleryToolStripButton.Checked = lvImages.View == Manina.Windows.Forms.View.Gallery;
@@ -734,10 +733,8 @@ namespace MainProject
             IntPtr Scan0;
             Bitmap lavorata = null;
 
-            Boolean exists = File.Exists(srcFile);
-
             // A file that no longer exists is skipped without an error.
-            if (!exists)
+            if (!File.Exists(srcFile))
             {
                 return;
             }
@@ -918,7 +915,7 @@ namespace MainProject
                     if (newDrive != String.Empty)
                     {
                         if (SearchPhoto(newDrive))
-                            nextSearchPhoto = DateTime.Now.Ticks + 150000000; // 15 seconds
+                            nextSearchPhoto = DateTime.Now.Ticks + 15 * TICKS_TO_SEC;
                     }
                 }
             }
