@@ -368,8 +368,7 @@ namespace MainProject
             {
                 // Show expects screen coordinates, so the mouse position is converted from list
                 // view coordinates.
-                Point clientPoint = lvImages.PointToScreen(e.Location);
-                contextMenuStrip.Show(clientPoint);
+                contextMenuStrip.Show(lvImages.PointToScreen(e.Location));
             }
         }
         #endregion
@@ -469,7 +468,7 @@ namespace MainProject
                     if (File.Exists(ticket) && Session.GetStr("TotemPrinterName", String.Empty) != String.Empty)
                     {
                         toolStripStatusLabel.Text = cLanguage.GetString("@(printing_ticket)");
-                        int lin = 0, dim = 10, bol = 0;
+                        int lin = 0, dim = 10, type = 0;
                         float px = 0, py = 0;
                         string font = "Arial", dato = string.Empty;
 
@@ -493,21 +492,21 @@ namespace MainProject
                             font = pars[3];
                             if (!TryParseInt(pars[4], out dim)) break;
 
-                            // An unrecognised type leaves bol at the previous line's value, which
-                            // is 0 for the first line.
+                            // An unrecognised type keeps the previous line's type, which is 0 for
+                            // the first line.
                             switch (pars[5].Trim().ToUpper())
                             {
                                 case "0":
                                 case "TEXT":
-                                    bol = 0; break;
+                                    type = 0; break;
 
                                 case "1":
                                 case "FILE":
-                                    bol = 1; break;
+                                    type = 1; break;
 
                                 case "2":
                                 case "IMAGE":
-                                    bol = 2; break;
+                                    type = 2; break;
                             }
 
                             dato = String.Empty;
@@ -522,7 +521,7 @@ namespace MainProject
                             dato = dato.Replace("<mdy_date>", DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00") + "-" + DateTime.Now.Year.ToString("0000"));
                             dato = dato.Replace("<ymd_date>", DateTime.Now.Year.ToString("0000") + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00"));
 
-                            lp.objs.Add(new PrintObj(lin, px, py, font, dim, bol, dato));
+                            lp.objs.Add(new PrintObj(lin, px, py, font, dim, type, dato));
                         }
                         lp.Print();
                     }
